@@ -1,0 +1,8 @@
+namespace MyVision.Forms.Pages
+{
+    partial class ProcessControl : UserControl
+    {
+        protected override void Dispose(bool disposing)
+        { }
+    }
+}

@@ -1,0 +1,8 @@
+namespace MyVision.Forms.Pages
+{
+    public partial class ProcessInputsSelectForm : Form
+    {
+        protected override void Dispose(bool disposing)
+        { }
+    }
+}

@@ -1,0 +1,8 @@
+namespace MyVision.Forms.Pages.SettingPage
+{
+    partial class CsvPage : UserControl
+    {
+        protected override void Dispose(bool disposing)
+        { }
+    }
+}

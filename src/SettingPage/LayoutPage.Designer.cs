@@ -1,0 +1,8 @@
+namespace MyVision.Forms.Pages.SettingPage
+{
+    partial class LayoutPage : UserControl
+    {
+        protected override void Dispose(bool disposing)
+        { }
+    }
+}
