@@ -9,10 +9,12 @@ namespace MyVision.Forms.Pages
 
         public Panel controlsPanel;
 
+        public ProcessRunBll ProcessRunBll { get; set; }
+
         public void InitVisionUI()
         { }
 
         protected override void Dispose(bool disposing)
-        { }
+        { base.Dispose(disposing); }
     }
 }

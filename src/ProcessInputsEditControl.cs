@@ -17,6 +17,6 @@ namespace MyVision.Forms.Pages
         public Label lblOutput;
 
         protected override void Dispose(bool disposing)
-        { }
+        { base.Dispose(disposing); }
     }
 }

@@ -8,6 +8,6 @@ namespace MyVision.Forms.Pages
         public string SelectedOutput;
 
         protected override void Dispose(bool disposing)
-        { }
+        { base.Dispose(disposing); }
     }
 }

@@ -31,6 +31,6 @@ namespace MyVision.Forms.Pages
         { }
 
         protected override void Dispose(bool disposing)
-        { }
+        { base.Dispose(disposing); }
     }
 }

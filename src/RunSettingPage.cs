@@ -18,7 +18,7 @@ namespace MyVision.Forms.Pages
         { }
 
         protected override void Dispose(bool disposing)
-        { }
+        { base.Dispose(disposing); }
     }
 
     /// <summary>

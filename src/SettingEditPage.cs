@@ -7,7 +7,9 @@ namespace MyVision.Forms.Pages
         /// </summary>
         public Action<string, LogInfoType> LogInfo;
 
+        public ProcessRunBll ProcessRunBll { get; set; }
+
         protected override void Dispose(bool disposing)
-        { }
+        { base.Dispose(disposing); }
     }
 }
