@@ -4,5 +4,15 @@ namespace MyVision.Forms.Pages
     {
         protected override void Dispose(bool disposing)
         { base.Dispose(disposing); }
+
+        private Label lblTitle = new() { Dock = DockStyle.Top };
+        private PictureBox pictureBox = new() { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom };
+        private Button btnRun = new() { Dock = DockStyle.Bottom, Text = "Run" };
+
+        private void InitializeComponent()
+        {
+            btnRun.Click += (sender, e) => SetTitle($"{ProcessName}: {(Run(out var msg) ? "OK" : msg)}");
+            Controls.AddRange([pictureBox, lblTitle, btnRun]);
+        }
     }
 }
