@@ -7,6 +7,16 @@ namespace MyVision.Forms.Pages
         /// </summary>
         public string SelectedOutput;
 
+        public ProcessOutputsSelectForm(IEnumerable<string> outputs)
+        {
+            var cbbOutputs = new ComboBox { Dock = DockStyle.Top };
+            cbbOutputs.Items.AddRange([.. outputs]);
+            var btnOK = new Button { Dock = DockStyle.Bottom, Text = "OK", DialogResult = DialogResult.OK };
+            Controls.AddRange([cbbOutputs, btnOK]);
+            AcceptButton = btnOK;
+            FormClosed += (sender, e) => SelectedOutput = cbbOutputs.Text.Trim();
+        }
+
         protected override void Dispose(bool disposing)
         { base.Dispose(disposing); }
     }

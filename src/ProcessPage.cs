@@ -18,20 +18,19 @@ namespace MyVision.Forms.Pages
             foreach (var (text, click) in new (string, Action<string>)[] {
                 ("Add", selected => AddProcess(tbName.Text, tbDescript.Text)),
                 ("Copy", selected => CopyProcess(selected, tbName.Text, tbDescript.Text)),
-                ("Delete", DeleteProcess) })
+                ("Delete", DeleteProcess),
+                ("Inputs", selected => { if (selected != "") new ProcessInputsSelectForm(ProcessRunBll, selected).Show(); }) })
             {
                 var button = new Button { Text = text };
                 button.Click += (sender, e) => click(processList.SelectedItem is KeyValuePair<string, string> process ? process.Key : "");
                 toolPanel.Controls.Add(button);
             }
             Controls.AddRange([processList, toolPanel]);
-        }
-
-        protected override void OnLoad(EventArgs e)
-        {
-            base.OnLoad(e);
-            ProcessRunBll.dicProcess.DictionaryChanged += RefreshList;
-            RefreshList(default, null, null);
+            Load += (sender, e) =>
+            {
+                ProcessRunBll.dicProcess.DictionaryChanged += RefreshList;
+                RefreshList(default, null, null);
+            };
         }
 
         void RefreshList(DictionaryChangeType type, string name, string descript)
@@ -62,26 +61,26 @@ namespace MyVision.Forms.Pages
         void CreateProcess(string ProcessName, string Descript, List<Tuple<string, string>> inputs, List<string> outputs)
         {
             if (ProcessRunBll.dicProcess.ContainsKey(ProcessName))
-            {
                 LogInfo($"Process {ProcessName} already exists", LogInfoType.ERROR);
-                return;
+            else
+            {
+                ProcessRunBll.dicInputsMapping[ProcessName] = inputs;
+                ProcessRunBll.dicOutputsMapping[ProcessName] = outputs;
+                ProcessRunBll.dicProcess.TryAdd(ProcessName, Descript);
+                LogInfo($"Process {ProcessName} added", LogInfoType.INFO);
             }
-            ProcessRunBll.dicInputsMapping[ProcessName] = inputs;
-            ProcessRunBll.dicOutputsMapping[ProcessName] = outputs;
-            ProcessRunBll.dicProcess.TryAdd(ProcessName, Descript);
-            LogInfo($"Process {ProcessName} added", LogInfoType.INFO);
         }
 
         public void DeleteProcess(string ProcessName)
         {
             if (!ProcessRunBll.dicProcess.TryRemove(ProcessName, out _))
-            {
                 LogInfo($"Process {ProcessName} does not exist", LogInfoType.ERROR);
-                return;
+            else
+            {
+                ProcessRunBll.dicInputsMapping.TryRemove(ProcessName, out _);
+                ProcessRunBll.dicOutputsMapping.TryRemove(ProcessName, out _);
+                LogInfo($"Process {ProcessName} deleted", LogInfoType.INFO);
             }
-            ProcessRunBll.dicInputsMapping.TryRemove(ProcessName, out _);
-            ProcessRunBll.dicOutputsMapping.TryRemove(ProcessName, out _);
-            LogInfo($"Process {ProcessName} deleted", LogInfoType.INFO);
         }
 
         protected override void Dispose(bool disposing)
