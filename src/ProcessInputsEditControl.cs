@@ -28,7 +28,7 @@ namespace MyVision.Forms.Pages
                 var dot = input.LastIndexOf('.');
                 if (dot > 0) dicInputsMapping[ProcessName].Add(Tuple.Create(input.Substring(0, dot), input.Substring(dot + 1)));
             });
-            lblOutput.Click += (sender, e) => Choose(OtherOutputs().SelectMany(process => process.Value).Distinct(), output =>
+            lblOutput.Click += (sender, e) => Choose(OtherOutputs().SelectMany(process => process.Value), output =>
             {
                 if (output != "") dicOutputsMapping[ProcessName].Add(output);
             });
@@ -39,7 +39,8 @@ namespace MyVision.Forms.Pages
         void Choose(IEnumerable<string> choices, Action<string> add)
         {
             using var form = new ProcessOutputsSelectForm(choices);
-            if (form.ShowDialog() == DialogResult.OK) add(form.SelectedOutput);
+            form.ShowDialog();
+            add(form.SelectedOutput);
             RefreshLabels();
         }
 

@@ -53,15 +53,13 @@ namespace MyVision.Forms.Pages
         /// </summary>
         public void CopyProcess(string oriProcessName, string newProcessName, string Descript)
         {
-            if (ProcessRunBll.dicProcess.ContainsKey(oriProcessName))
-                CreateProcess(newProcessName, Descript, [.. ProcessRunBll.dicInputsMapping[oriProcessName]], [.. ProcessRunBll.dicOutputsMapping[oriProcessName]]);
-            else LogInfo($"Process {oriProcessName} does not exist", LogInfoType.ERROR);
+            if (!ProcessRunBll.dicProcess.ContainsKey(oriProcessName)) LogInfo($"Process {oriProcessName} does not exist", LogInfoType.ERROR);
+            else CreateProcess(newProcessName, Descript, [.. ProcessRunBll.dicInputsMapping[oriProcessName]], [.. ProcessRunBll.dicOutputsMapping[oriProcessName]]);
         }
 
         void CreateProcess(string ProcessName, string Descript, List<Tuple<string, string>> inputs, List<string> outputs)
         {
-            if (ProcessRunBll.dicProcess.ContainsKey(ProcessName))
-                LogInfo($"Process {ProcessName} already exists", LogInfoType.ERROR);
+            if (ProcessRunBll.dicProcess.ContainsKey(ProcessName)) LogInfo($"Process {ProcessName} already exists", LogInfoType.ERROR);
             else
             {
                 ProcessRunBll.dicInputsMapping[ProcessName] = inputs;
@@ -73,8 +71,7 @@ namespace MyVision.Forms.Pages
 
         public void DeleteProcess(string ProcessName)
         {
-            if (!ProcessRunBll.dicProcess.TryRemove(ProcessName, out _))
-                LogInfo($"Process {ProcessName} does not exist", LogInfoType.ERROR);
+            if (!ProcessRunBll.dicProcess.TryRemove(ProcessName, out _)) LogInfo($"Process {ProcessName} does not exist", LogInfoType.ERROR);
             else
             {
                 ProcessRunBll.dicInputsMapping.TryRemove(ProcessName, out _);

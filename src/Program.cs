@@ -13,17 +13,13 @@ static class Program
         };
         var allProcessesPage = new AllProcessesPage { Text = "All processes", ProcessRunBll = processRunBll };
         allProcessesPage.InitVisionUI();
-        var tabControl = new TabControl { Dock = DockStyle.Fill };
-        tabControl.TabPages.AddRange([allProcessesPage,
-            Page("Processes", new ProcessPage { ProcessRunBll = processRunBll, LogInfo = logInfo }),
-            Page("Run settings", new RunSettingPage()),
-            Page("Settings", new SettingEditPage { ProcessRunBll = processRunBll, LogInfo = logInfo })]);
-        Application.Run(new Form { Text = "MyVision", Size = new Size(900, 650), Controls = { tabControl, logList } });
-
-        static MyPage Page(string text, UserControl page)
+        var tabControl = new TabControl { Dock = DockStyle.Fill, TabPages = { allProcessesPage } };
+        foreach (var page in new UserControl[] { new ProcessPage { Text = "Processes", ProcessRunBll = processRunBll, LogInfo = logInfo },
+            new RunSettingPage { Text = "Run settings" }, new SettingEditPage { Text = "Settings", ProcessRunBll = processRunBll, LogInfo = logInfo } })
         {
             page.Dock = DockStyle.Fill;
-            return new MyPage { Text = text, UserControl = page, Controls = { page } };
+            tabControl.TabPages.Add(new MyPage { Text = page.Text, UserControl = page, Controls = { page } });
         }
+        Application.Run(new Form { Text = "MyVision", Size = new Size(900, 650), Controls = { tabControl, logList } });
     }
 }

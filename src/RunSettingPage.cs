@@ -1,24 +1,70 @@
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+
 namespace MyVision.Forms.Pages
 {
     public partial class RunSettingPage : UserControl
     {
+        public readonly TableLayoutPanel tablePanel = new() { Dock = DockStyle.Fill, ColumnCount = 2 };
+        Dictionary<string, object> controlsState = [];
+
+        public RunSettingPage()
+        {
+            tablePanel.Controls.AddRange([new Label { Text = "Product" }, new TextBox { Name = "tbProductName" },
+                new Label { Text = "Image format" }, new ComboBox { Name = "cbbImageFormat", DropDownStyle = ComboBoxStyle.DropDownList, Items = { "bmp", "png", "jpg" } },
+                new Label { Text = "Save images" }, new CheckBox { Name = "chkSaveImage" }]);
+            Controls.Add(tablePanel);
+            LoadFromJson();
+            LoadControlsState(tablePanel);
+        }
+
         public void SaveControlsState(TableLayoutPanel tablePanel)
-        { }
+        {
+            var manager = new ControlStateManager(tablePanel);
+            foreach (Control control in tablePanel.Controls)
+                if (control.Name != "")
+                    controlsState[control.Name] = control is ComboBox ? manager.GetComboBoxState(control.Name) : control is CheckBox checkBox ? checkBox.Checked : control.Text;
+        }
 
         public void LoadControlsState(TableLayoutPanel tablePanel)
-        { }
+        {
+            foreach (Control control in tablePanel.Controls)
+            {
+                if (!controlsState.TryGetValue(control.Name, out var state)) continue;
+                if (control is CheckBox checkBox) checkBox.Checked = (bool)state;
+                else if (control is ComboBox comboBox)
+                {
+                    var comboBoxState = JToken.FromObject(state).ToObject<ComboBoxState>();
+                    comboBox.Items.Clear();
+                    comboBox.Items.AddRange([.. comboBoxState.Items]);
+                    comboBox.SelectedIndex = comboBoxState.SelectedIndex;
+                }
+                else control.Text = (string)state;
+            }
+        }
 
         /// <summary>
         /// An empty path means the default location is used.
         /// </summary>
         public void SaveToJson(string filePath = "")
-        { }
+        { File.WriteAllText(JsonPath(filePath), JsonConvert.SerializeObject(controlsState)); }
 
         public void LoadFromJson(string filePath = "")
-        { }
+        {
+            if (File.Exists(JsonPath(filePath))) controlsState = JsonConvert.DeserializeObject<Dictionary<string, object>>(File.ReadAllText(JsonPath(filePath)));
+        }
+
+        static string JsonPath(string filePath) => filePath == "" ? Path.Combine(Application.StartupPath, "RunSetting.json") : filePath;
 
         protected override void Dispose(bool disposing)
-        { base.Dispose(disposing); }
+        {
+            if (disposing)
+            {
+                SaveControlsState(tablePanel);
+                SaveToJson();
+            }
+            base.Dispose(disposing);
+        }
     }
 
     /// <summary>
@@ -26,14 +72,23 @@ namespace MyVision.Forms.Pages
     /// </summary>
     public class ControlStateManager
     {
+        readonly Control root;
+        readonly Dictionary<string, Control> controlMap = [];
+
+        public ControlStateManager(Control root)
+        {
+            this.root = root;
+            RefreshControlMap();
+        }
+
         public T GetControl<T>(string name) where T : Control
         {
-            return null;
+            return controlMap.TryGetValue(name, out var control) ? control as T : null;
         }
 
         public string GetTextBoxValue(string name)
         {
-            return "";
+            return GetControl<TextBox>(name)?.Text ?? "";
         }
 
         /// <summary>
@@ -41,12 +96,12 @@ namespace MyVision.Forms.Pages
         /// </summary>
         public bool? GetCheckBoxState(string name)
         {
-            return false;
+            return GetControl<CheckBox>(name)?.Checked;
         }
 
         public string GetComboBoxText(string comboBoxName)
         {
-            return "";
+            return GetControl<ComboBox>(comboBoxName)?.Text ?? "";
         }
 
         /// <summary>
@@ -54,21 +109,27 @@ namespace MyVision.Forms.Pages
         /// </summary>
         public int GetComboBoxSelectedIndex(string comboBoxName)
         {
-            return -1;
+            return GetControl<ComboBox>(comboBoxName)?.SelectedIndex ?? -1;
         }
 
         public List<object> GetComboBoxItems(string comboBoxName)
         {
-            return [];
+            return GetControl<ComboBox>(comboBoxName)?.Items.Cast<object>().ToList() ?? [];
         }
 
         public ComboBoxState GetComboBoxState(string comboBoxName)
         {
-            return null;
+            var comboBox = GetControl<ComboBox>(comboBoxName);
+            return comboBox == null ? null : new ComboBoxState { Items = GetComboBoxItems(comboBoxName), SelectedIndex = comboBox.SelectedIndex, SelectedItem = comboBox.SelectedItem, Text = comboBox.Text };
         }
 
         public void RefreshControlMap()
-        { }
+        {
+            controlMap.Clear();
+            for (var controls = new Queue<Control>([root]); controls.Count > 0;)
+                foreach (Control control in controls.Dequeue().Controls)
+                    controls.Enqueue(controlMap[control.Name] = control);
+        }
     }
 
     /// <summary>

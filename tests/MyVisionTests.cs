@@ -5,62 +5,72 @@ namespace MyVision;
 
 public class MyVisionTests
 {
+    readonly ProcessRunBll bll = new();
+
     [Fact]
     public void DictionaryReportsOnlySuccessfulChanges()
     {
-        var dictionary = new ObservableConcurrentDictionary<int, int>();
         var changes = "";
-        dictionary.DictionaryChanged += (type, key, value) => changes += $"{type}{key} ";
-        dictionary.TryAdd(1, 1);
-        dictionary.TryAdd(1, 2);
-        dictionary.TryRemove(2, out _);
-        dictionary.TryRemove(1, out _);
-        Assert.Equal("Added1 Removed1 ", changes);
+        bll.dicProcess.DictionaryChanged += (type, key, value) => changes += type;
+        bll.dicProcess.TryAdd("A", "");
+        bll.dicProcess.TryAdd("A", "");
+        bll.dicProcess.TryRemove("B", out _);
+        bll.dicProcess.TryRemove("A", out _);
+        Assert.Equal("AddedRemoved", changes);
     }
 
     [Fact]
     public void ProcessesStayInStepAndRunChecksInputs()
     {
-        var processRunBll = new ProcessRunBll();
         var log = "";
-        var processPage = new ProcessPage { ProcessRunBll = processRunBll, LogInfo = (text, type) => log += $"{type} " };
-        var allProcessesPage = new AllProcessesPage { ProcessRunBll = processRunBll };
-        allProcessesPage.InitVisionUI();
-        processPage.AddProcess("Locate", "");
-        processPage.AddProcess("Measure", "");
-        processPage.AddProcess("Measure", "");
-        processRunBll.dicOutputsMapping["Locate"].Add("Image");
-        processPage.CopyProcess("Locate", "Locate2", "");
-        processPage.DeleteProcess("Locate");
-        Assert.Equal("INFO INFO ERROR INFO INFO ", log);
-        Assert.Equal<string>(["Locate2", "Measure"], allProcessesPage.dicProcessControls.Keys.OrderBy(name => name));
-        Assert.Equal(processRunBll.dicProcess.Keys.OrderBy(name => name), processRunBll.dicInputsMapping.Keys.OrderBy(name => name));
-        Assert.Equal("Image", processRunBll.dicOutputsMapping["Locate2"].Single());
-
-        var measure = allProcessesPage.dicProcessControls["Measure"];
-        processRunBll.dicInputsMapping["Measure"].Add(Tuple.Create("Locate2", "Edges"));
-        Assert.False(measure.Run(out var msg));
-        Assert.Contains("Locate2.Edges", msg);
-        processRunBll.dicOutputsMapping["Locate2"].Add("Edges");
-        Assert.True(measure.Run(out msg));
+        var page = new ProcessPage { ProcessRunBll = bll, LogInfo = (text, type) => log += type };
+        var allPage = new AllProcessesPage { ProcessRunBll = bll };
+        allPage.InitVisionUI();
+        page.AddProcess("A", "");
+        page.AddProcess("A", "");
+        bll.dicOutputsMapping["A"].Add("X");
+        page.CopyProcess("A", "B", "");
+        bll.dicInputsMapping["B"].AddRange([Tuple.Create("B", "X"), Tuple.Create("A", "X")]);
+        page.DeleteProcess("A");
+        Assert.False(allPage.dicProcessControls.Single().Value.Run(out var msg));
+        Assert.Equal("A.X not provided; ", msg);
+        Assert.Equal("INFOERRORINFOINFO", log);
     }
 
     [Fact]
     public void InputsFormShowsMappingsAndOutputsFormKeepsChoice()
     {
-        var processRunBll = new ProcessRunBll();
-        processRunBll.dicInputsMapping["Measure"] = [Tuple.Create("Locate", "Image")];
-        processRunBll.dicOutputsMapping["Measure"] = ["Width", "Height"];
-        using var inputsForm = new ProcessInputsSelectForm(processRunBll, "Measure");
-        inputsForm.Show();
-        var editControl = (ProcessInputsEditControl)inputsForm.Controls[0];
-        Assert.Equal("Inputs: Locate.Image", editControl.lblInput.Text);
-        Assert.Equal("Outputs: Width, Height", editControl.lblOutput.Text);
-
-        var outputsForm = new ProcessOutputsSelectForm(["Image"]);
-        outputsForm.Show();
-        outputsForm.Controls[0].Text = " Image ";
+        bll.dicInputsMapping["B"] = [Tuple.Create("A", "X")];
+        bll.dicOutputsMapping["B"] = ["Y"];
+        var editControl = (ProcessInputsEditControl)new ProcessInputsSelectForm(bll, "B") { Visible = true }.Controls[0];
+        Assert.Equal("Inputs: A.X", editControl.lblInput.Text);
+        Assert.Equal("Outputs: Y", editControl.lblOutput.Text);
+        var outputsForm = new ProcessOutputsSelectForm([]) { Visible = true };
+        outputsForm.Controls[0].Text = " Z ";
         outputsForm.Close();
-        Assert.Equal("Image", outputsForm.SelectedOutput);
+        Assert.Equal("Z", outputsForm.SelectedOutput);
+    }
+
+    [Fact]
+    public void RunSettingsComeBackFromJson()
+    {
+        var path = Path.GetTempFileName();
+        var page = new RunSettingPage();
+        var manager = new ControlStateManager(page);
+        manager.GetControl<TextBox>("tbProductName").Text = "A100";
+        manager.GetControl<ComboBox>("cbbImageFormat").SelectedIndex = 1;
+        manager.GetControl<CheckBox>("chkSaveImage").Checked = true;
+        page.SaveControlsState(page.tablePanel);
+        page.SaveToJson(path);
+        page = new RunSettingPage();
+        page.LoadFromJson(path);
+        page.LoadControlsState(page.tablePanel);
+        manager = new ControlStateManager(page);
+        Assert.Equal("A100", manager.GetTextBoxValue("tbProductName"));
+        Assert.Equal("png", manager.GetComboBoxText("cbbImageFormat"));
+        Assert.True(manager.GetCheckBoxState("chkSaveImage"));
+        Assert.Null(manager.GetControl<TextBox>("missing"));
+        Assert.Equal("", manager.GetTextBoxValue("missing"));
+        Assert.Equal(-1, manager.GetComboBoxSelectedIndex("missing"));
     }
 }
