@@ -126,9 +126,13 @@ namespace MyVision.Forms.Pages
         public void RefreshControlMap()
         {
             controlMap.Clear();
-            for (var controls = new Queue<Control>([root]); controls.Count > 0;)
+            var controls = new Queue<Control>([root]);
+            while (controls.Count > 0)
                 foreach (Control control in controls.Dequeue().Controls)
-                    controls.Enqueue(controlMap[control.Name] = control);
+                {
+                    controlMap[control.Name] = control;
+                    controls.Enqueue(control);
+                }
         }
     }
 
