@@ -23,7 +23,7 @@ namespace MyVision.Forms.Pages
             var manager = new ControlStateManager(tablePanel);
             foreach (Control control in tablePanel.Controls)
                 if (control.Name != "")
-                    controlsState[control.Name] = control is ComboBox ? manager.GetComboBoxState(control.Name) : control is CheckBox checkBox ? checkBox.Checked : control.Text;
+                    controlsState[control.Name] = control is ComboBox ? manager.GetComboBoxState(control.Name) : control is CheckBox ? manager.GetCheckBoxState(control.Name) : manager.GetTextBoxValue(control.Name);
         }
 
         public void LoadControlsState(TableLayoutPanel tablePanel)
