@@ -5,7 +5,7 @@ namespace MyVision.Forms.Pages
         protected override void Dispose(bool disposing)
         { base.Dispose(disposing); }
 
-        private Label lblTitle = new() { Dock = DockStyle.Top };
+        private Label lblTitle = new() { Dock = DockStyle.Top, Height = 60 };
         private PictureBox pictureBox = new() { Dock = DockStyle.Fill, SizeMode = PictureBoxSizeMode.Zoom };
         private Button btnRun = new() { Dock = DockStyle.Bottom, Text = "Run" };
 

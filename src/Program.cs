@@ -9,7 +9,7 @@ static class Program
         var logList = new ListBox { Dock = DockStyle.Bottom };
         Action<string, LogInfoType> logInfo = (text, type) =>
         {
-            if (type != LogInfoType.NOSHOW) logList.Items.Add($"{type} {text}");
+            if (type != LogInfoType.NOSHOW) logList.TopIndex = logList.Items.Add($"{type} {text}");
         };
         var allProcessesPage = new AllProcessesPage { Text = "All processes", ProcessRunBll = processRunBll };
         allProcessesPage.InitVisionUI();
